@@ -7,10 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Windows;
 
 internal class CCtlMgr
 {

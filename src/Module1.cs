@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Windows;
 
 partial class Module1
 {
@@ -18,9 +17,10 @@ partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo();
 
-    [DllImport("", EntryPoint = "ammgdGetPCWSTR", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    unsafe internal static extern char* ammgdGetPCWSTR(ATL.ab* str);
+    unsafe internal static char* ammgdGetPCWSTR(ATL.ab* str)
+    {
+        return str->m_pszData;
+    }
 
     /// <summary>
     /// The contextual-tab wrappers below all follow one pattern. The native _this pointer is

@@ -8,16 +8,10 @@ namespace MgdInteropReverse
     using System.Security.Permissions;
     using System.Runtime.CompilerServices;
 
-    using Autodesk.AutoCAD.DatabaseServices;
     using Autodesk.AutoCAD.Runtime;
-    using Autodesk.AutoCAD.EditorInput;
     using Autodesk.AutoCAD.ApplicationServices;
-    using Autodesk.AutoCAD.Windows;
-    using Autodesk.AutoCAD.Interop;
-    using Autodesk.AutoCAD.Interop.Common;
     using Autodesk.AutoCADM.InteropReverse;
     using Autodesk.AutoCADM.InteropReverse.Clrintimp;
-    using Autodesk.AutoCADM.InteropReverse.Windows;
 
     /// <summary>
     /// AutoCAD calls Initialize when this assembly is loaded and Terminate at shutdown.

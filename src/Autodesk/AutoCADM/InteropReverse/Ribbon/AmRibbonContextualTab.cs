@@ -84,7 +84,7 @@ namespace Autodesk.AutoCADM.InteropReverse.Ribbon
         /// <summary>
         /// The native panel id is turned into a new managed string before it reaches the tab.
         /// </summary>
-        public unsafe virtual void EnablePanel(NativeHandle* panelId, [MarshalAs(UnmanagedType.U1)] bool bEnabled)
+        public unsafe virtual void EnablePanel(ATL.h* panelId, [MarshalAs(UnmanagedType.U1)] bool bEnabled)
         {
             RibbonContextualTab pMgdTab = GetMgdTab() as RibbonContextualTab;
             if (pMgdTab != null)

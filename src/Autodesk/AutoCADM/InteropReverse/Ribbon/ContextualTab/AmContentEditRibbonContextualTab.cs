@@ -6,7 +6,6 @@ namespace Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    using Autodesk.AutoCAD.Windows;
     using Autodesk.AutoCADM.InteropReverse;
     using Autodesk.AutoCADM.InteropReverse.Ribbon;
     using Autodesk.AutoCADM.Ribbon;

@@ -1,0 +1,14 @@
+/* Stand-in for the two C runtime entry points that libc lacks, for Mono on Linux.
+   MgdInteropReverse.dll.config maps msvcrt.dll to this library; memmove and memcpy
+   resolve through libc, which it links. */
+#include <errno.h>
+
+int *_errno(void)
+{
+    return &errno;
+}
+
+/* Returns, as under a host that installed its own invalid-parameter handler. */
+void _invalid_parameter_noinfo(void)
+{
+}
