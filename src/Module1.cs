@@ -431,8 +431,8 @@ partial class Module1
 
     unsafe public static int ammgdGetCUI3dMoveShortcutkey(Autodesk.AutoCADM.InteropReverse.TemporaryOverrides.AmCUITempOverrideKeysServices* _this)
     {
-        // The 3D-move shortcut is looked up under this macro ID.
-        return getShortcutKey("AMID_TOGGLE_ORTHOGONAL_MODE_UP");
+        // The 3D-move shortcut is looked up under its up-override macro ID.
+        return getShortcutKey("AMID_TOGGLE_3DMOVE_MODE_UP");
     }
 
     unsafe public static int ammgdGetCUIStretchShortcutkey(Autodesk.AutoCADM.InteropReverse.TemporaryOverrides.AmCUITempOverrideKeysServices* _this)

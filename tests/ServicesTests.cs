@@ -83,13 +83,13 @@ public unsafe class ServicesTests : IDisposable
     {
         var p = (AmCUITempOverrideKeysServices*)Module1.ammgdGetAmCUITempOverrideKeysServices();
         string main = CustomizationFile("main.cui", "AMID_TOGGLE_STRETCH_MODE_UP=Ctrl+F2", "AMID_TOGGLE_STRETCH_MODE_UP=F9");
-        string enterprise = CustomizationFile("enterprise.cui", "AMID_TOGGLE_STRETCH_MODE_UP=F5", "AMID_TOGGLE_ORTHOGONAL_MODE_UP=Shift+F8");
+        string enterprise = CustomizationFile("enterprise.cui", "AMID_TOGGLE_STRETCH_MODE_UP=F5", "AMID_TOGGLE_ORTHOGONAL_MODE_UP=Shift+F8", "AMID_TOGGLE_3DMOVE_MODE_UP=Shift+F7");
         try
         {
             MainForm.MainCUIPath = main;
             MainForm.EnterpriseCUIPath = enterprise;
             Assert.Equal((int)(Keys.Control | Keys.F2), Module1.ammgdGetCUIStretchShortcutkey(p));
-            Assert.Equal((int)(Keys.Shift | Keys.F8), Module1.ammgdGetCUI3dMoveShortcutkey(p));
+            Assert.Equal((int)(Keys.Shift | Keys.F7), Module1.ammgdGetCUI3dMoveShortcutkey(p));
 
             MainForm.MainCUIPath = string.Empty;
             Assert.Equal((int)Keys.F5, Module1.ammgdGetCUIStretchShortcutkey(p));
