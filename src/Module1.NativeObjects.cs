@@ -1,5 +1,3 @@
-using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCADM.InteropReverse.ContentView;
 using Autodesk.AutoCADM.InteropReverse.CSPControl;
@@ -11,12 +9,8 @@ using Autodesk.AutoCADM.InteropReverse.ValEditor;
 
 partial class Module1
 {
-    [DllImport("msvcrt.dll", EntryPoint = "memcpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    unsafe internal static extern void* memcpy(void* _Destination, void* _Source, ulong _Count);
-
     /// <summary>
-    /// The memmove_s contract, for ranges that do not overlap.
+    /// The memmove_s contract, for ranges that do not overlap; memmove_s serves them as well.
     /// </summary>
     unsafe public static int memcpy_s(
         void* _Destination,
@@ -25,25 +19,7 @@ partial class Module1
         ulong _SourceSize
     )
     {
-        if (_SourceSize == 0)
-        {
-            return 0;
-        }
-
-        if (_Destination == null || _Source == null)
-        {
-            *_errno() = 22;
-            _invalid_parameter_noinfo();
-            return 22;
-        }
-        if (_DestinationSize < _SourceSize)
-        {
-            *_errno() = 34;
-            _invalid_parameter_noinfo();
-            return 34;
-        }
-        memcpy(_Destination, _Source, _SourceSize);
-        return 0;
+        return memmove_s(_Destination, _DestinationSize, _Source, _SourceSize);
     }
 
     /// <summary>

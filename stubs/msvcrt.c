@@ -1,6 +1,6 @@
 /* Stand-in for the two C runtime entry points that libc lacks, for Mono on Linux.
-   MgdInteropReverse.dll.config maps msvcrt.dll to this library; memmove and memcpy
-   resolve through libc, which it links. */
+   MgdInteropReverse.dll.config maps msvcrt.dll to this library; memmove resolves
+   through libc, which it links. */
 #include <errno.h>
 
 int *_errno(void)
