@@ -22,9 +22,9 @@ using Autodesk.AutoCADM.Windows;
 static unsafe class Program
 {
     // A CString as native code builds it: the pointer to its null-terminated UTF-16 characters.
-    static ATL.h CString(string text)
+    static ATL.CStringT CString(string text)
     {
-        return new ATL.h { m_pszData = (char*)Marshal.StringToHGlobalUni(text) };
+        return new ATL.CStringT { m_pszData = (char*)Marshal.StringToHGlobalUni(text) };
     }
 
     static void PrintTab(string name, RibbonContextualTab tab, bool locked, string panelId)
@@ -54,7 +54,7 @@ static unsafe class Program
         Console.WriteLine("plug-in loaded");
 
         // The host's native side from here on.
-        ATL.h panel = CString("Options");
+        ATL.CStringT panel = CString("Options");
 
         AmCham2dRibbonContextualTabInterface chamferObject;
         var pChamfer = &chamferObject;
@@ -168,9 +168,9 @@ static unsafe class Program
         Console.WriteLine("online content: signed in " + Module1.ammgdOCServicesIsLoggedIn(pOnline));
         Console.WriteLine("online content: login " + Module1.ammgdOCServicesLogin(pOnline) + ", signed in " + Module1.ammgdOCServicesIsLoggedIn(pOnline));
         string downloaded = Path.Combine(Path.GetTempPath(), "downloaded-" + Path.GetFileName(args[1]));
-        ATL.h filePath = CString(Path.GetFullPath(args[1]));
-        ATL.h fileName = CString(Path.GetFileName(args[1]));
-        ATL.h downloadPath = CString(downloaded);
+        ATL.CStringT filePath = CString(Path.GetFullPath(args[1]));
+        ATL.CStringT fileName = CString(Path.GetFileName(args[1]));
+        ATL.CStringT downloadPath = CString(downloaded);
         Console.WriteLine("online content: upload " + Module1.ammgdOCServicesUpload(pOnline, &filePath, &fileName));
         Console.WriteLine("online content: download " + Module1.ammgdOCServicesDownload(pOnline, &downloadPath, &fileName) + ", " + new FileInfo(downloaded).Length + " bytes to " + downloaded);
         Console.WriteLine("online content: delete " + Module1.ammgdOCServicesDelete(pOnline, &fileName) + ", download again " + Module1.ammgdOCServicesDownload(pOnline, &downloadPath, &fileName));

@@ -17,7 +17,7 @@ partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo();
 
-    unsafe internal static char* ammgdGetPCWSTR(ATL.ab* str)
+    unsafe internal static char* ammgdGetPCWSTR(ATL.CStringT* str)
     {
         return str->m_pszData;
     }
@@ -136,7 +136,7 @@ partial class Module1
     /// <summary>
     /// panelId is passed through unchanged to the managed tab.
     /// </summary>
-    unsafe public static void ammgdRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmCham2dRibbonContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmCham2dRibbonContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmCham2dRibbonContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmCham2dRibbonContextualTab.Instance();
 
@@ -232,7 +232,7 @@ partial class Module1
         }
     }
 
-    unsafe public static void ammgdContentEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmContentEditRibbonContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdContentEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmContentEditRibbonContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmContentEditRibbonContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmContentEditRibbonContextualTab.Instance();
 
@@ -633,7 +633,7 @@ partial class Module1
         }
     }
 
-    unsafe public static void ammgdDimensionRibbonIPEEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdDimensionRibbonIPEEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTab.Instance();
 
@@ -743,7 +743,7 @@ partial class Module1
         }
     }
 
-    unsafe public static void ammgdDimensionRibbonSelectedEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionSelectedRibbonContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdDimensionRibbonSelectedEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionSelectedRibbonContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionSelectedRibbonContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionSelectedRibbonContextualTab.Instance();
 
@@ -841,7 +841,7 @@ partial class Module1
         }
     }
 
-    unsafe public static void ammgdNoteRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmNoteRibbonContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdNoteRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmNoteRibbonContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmNoteRibbonContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmNoteRibbonContextualTab.Instance();
 
@@ -883,29 +883,29 @@ partial class Module1
         return Autodesk.AutoCAD.Internal.WSUtils.Login();
     }
 
-    unsafe public static bool ammgdOCServicesUpload(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.h* filePath, ATL.h* fileName)
+    unsafe public static bool ammgdOCServicesUpload(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.CStringT* filePath, ATL.CStringT* fileName)
     {
         // Both native strings are converted to managed UTF-16 strings before the managed call.
         // They must stay alive on the native side until this returns.
-        string strPath = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR((ATL.ab*)filePath));
-        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR((ATL.ab*)fileName));
+        string strPath = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR(filePath));
+        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR(fileName));
 
         return Autodesk.AutoCADM.WebServices.ContentService.ContentService.UploadContentFile(strPath, strFileName);
     }
 
-    unsafe public static bool ammgdOCServicesDownload(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.h* filePath, ATL.h* fileName)
+    unsafe public static bool ammgdOCServicesDownload(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.CStringT* filePath, ATL.CStringT* fileName)
     {
         // The path and file name are converted the same way as for upload.
-        string strPath = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR((ATL.ab*)filePath));
-        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR((ATL.ab*)fileName));
+        string strPath = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR(filePath));
+        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR(fileName));
 
         return Autodesk.AutoCADM.WebServices.ContentService.ContentService.DownloadContentFile(strPath, strFileName);
     }
 
-    unsafe public static bool ammgdOCServicesDelete(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.h* fileName)
+    unsafe public static bool ammgdOCServicesDelete(Autodesk.AutoCADM.InteropReverse.OnlineContent.OnlineContentServices* _this, ATL.CStringT* fileName)
     {
         // Delete takes only the file name, with no path.
-        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR((ATL.ab*)fileName));
+        string strFileName = Marshal.PtrToStringUni((IntPtr)ammgdGetPCWSTR(fileName));
 
         return Autodesk.AutoCADM.WebServices.ContentService.ContentService.DeleteContentFile(strFileName);
     }
@@ -965,7 +965,7 @@ partial class Module1
         }
     }
 
-    unsafe public static void ammgdStructureRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmStructureEditRibbonContextualTabInterface* _this, ATL.h* panelId, bool bEnabled)
+    unsafe public static void ammgdStructureRibbonEnablePanel(Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmStructureEditRibbonContextualTabInterface* _this, ATL.CStringT* panelId, bool bEnabled)
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmStructureEditRibbonContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmStructureEditRibbonContextualTab.Instance();
 

@@ -8,23 +8,7 @@ namespace ATL
     /// A native CString as Module1's functions receive it: the pointer to its null-terminated
     /// UTF-16 characters.
     /// </summary>
-    internal unsafe struct h
-    {
-        public char* m_pszData;
-    }
-
-    /// <summary>
-    /// The same CString as ammgdGetPCWSTR reads it.
-    /// </summary>
-    internal unsafe struct ab
-    {
-        public char* m_pszData;
-    }
-
-    /// <summary>
-    /// The same CString as ParameterUtility reads it.
-    /// </summary>
-    internal unsafe struct AtlStringMgrHandle
+    internal unsafe struct CStringT
     {
         public char* m_pszData;
     }

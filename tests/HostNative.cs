@@ -5,9 +5,9 @@ using System.Runtime.InteropServices;
 static unsafe class HostNative
 {
     // A CString as the host's native side builds it: the pointer to its UTF-16 characters.
-    public static ATL.h CString(string text)
+    public static ATL.CStringT CString(string text)
     {
-        return new ATL.h { m_pszData = (char*)Marshal.StringToHGlobalUni(text) };
+        return new ATL.CStringT { m_pszData = (char*)Marshal.StringToHGlobalUni(text) };
     }
 
     // What the host's stand-ins print while action runs.

@@ -8,7 +8,7 @@ using static HostNative;
 
 public unsafe class RibbonTests
 {
-    internal delegate void EnablePanel(ATL.h* panelId, bool bEnabled);
+    internal delegate void EnablePanel(ATL.CStringT* panelId, bool bEnabled);
 
     const string PanelId = "Fase ±√";
 
@@ -26,7 +26,7 @@ public unsafe class RibbonTests
         show2(false);
         Assert.False(tab.IsShown);
 
-        ATL.h panelId = CString(PanelId);
+        ATL.CStringT panelId = CString(PanelId);
         enablePanel(&panelId, false);
         Assert.False(tab.IsPanelEnabled(PanelId));
         Assert.True(tab.IsPanelEnabled("Other"));
@@ -174,8 +174,8 @@ public unsafe class RibbonTests
         DimensionSSRibbonContextualTab.Instance = null;
         NoteIpeRibbonContextualTab.Instance = null;
         StructureEditRibbonContextualTab.Instance = null;
-        ATL.h panelId = CString(PanelId);
-        ATL.h* pPanelId = &panelId;
+        ATL.CStringT panelId = CString(PanelId);
+        ATL.CStringT* pPanelId = &panelId;
 
         string output = Output(() =>
         {

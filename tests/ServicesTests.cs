@@ -122,7 +122,7 @@ public unsafe class ServicesTests : IDisposable
         string local = Path.Combine(folder, "part ±.txt");
         File.WriteAllText(local, "bolt M8");
         string copy = Path.Combine(folder, "copy.txt");
-        ATL.h filePath = CString(local), fileName = CString("part ±.txt"), copyPath = CString(copy);
+        ATL.CStringT filePath = CString(local), fileName = CString("part ±.txt"), copyPath = CString(copy);
 
         Assert.True(Module1.ammgdOCServicesUpload(p, &filePath, &fileName));
         Assert.True(Module1.ammgdOCServicesDownload(p, &copyPath, &fileName));

@@ -9,7 +9,7 @@ namespace Autodesk.AutoCADM.InteropReverse
         /// <summary>
         /// Returns the native string's null-terminated UTF-16 characters.
         /// </summary>
-        public static unsafe char* AnsiToString(AtlStringMgrHandle* str)
+        public static unsafe char* AnsiToString(CStringT* str)
         {
             return str->m_pszData;
         }

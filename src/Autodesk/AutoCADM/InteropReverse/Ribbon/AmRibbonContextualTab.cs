@@ -84,11 +84,11 @@ namespace Autodesk.AutoCADM.InteropReverse.Ribbon
         /// <summary>
         /// The native panel id is turned into a new managed string before it reaches the tab.
         /// </summary>
-        public unsafe virtual void EnablePanel(ATL.h* panelId, [MarshalAs(UnmanagedType.U1)] bool bEnabled)
+        public unsafe virtual void EnablePanel(ATL.CStringT* panelId, [MarshalAs(UnmanagedType.U1)] bool bEnabled)
         {
             RibbonContextualTab pMgdTab = GetMgdTab() as RibbonContextualTab;
             if (pMgdTab != null)
-                pMgdTab.EnablePanel(new string(ParameterUtility.AnsiToString((AtlStringMgrHandle*)panelId)), bEnabled);
+                pMgdTab.EnablePanel(new string(ParameterUtility.AnsiToString(panelId)), bEnabled);
         }
         public virtual void EnableAllPanels([MarshalAs(UnmanagedType.U1)] bool bEnabled)
         {
