@@ -498,9 +498,7 @@ partial class Module1
         if (null == cusSection)
             return 0;
 
-        Autodesk.AutoCAD.Customization.MenuGroup menuGroup = null;
-
-        menuGroup = cusSection.MenuGroup;
+        Autodesk.AutoCAD.Customization.MenuGroup menuGroup = cusSection.MenuGroup;
 
         if (null != menuGroup)
         {
@@ -508,16 +506,16 @@ partial class Module1
 
             if (null != tuCollection)
             {
-                int iInex1 = 0;
-                int iIndex2 = tuCollection.Count;
+                int iIndex = 0;
+                int iCount = tuCollection.Count;
 
                 Autodesk.AutoCAD.Customization.TemporaryOverride tuOverride = null;
 
                 // The loop stops at the first match, so when IDs are duplicated the earlier
                 // override wins. Null entries are skipped.
-                for (iInex1 = 0; iInex1 < iIndex2; iInex1++)
+                for (iIndex = 0; iIndex < iCount; iIndex++)
                 {
-                    tuOverride = tuCollection[iInex1];
+                    tuOverride = tuCollection[iIndex];
 
                     if (null != tuOverride)
                     {
@@ -530,7 +528,7 @@ partial class Module1
 
                 // The index is still below the count only when the loop broke on a match.
                 // tuOverride then still refers to that matching override.
-                if (iInex1 < iIndex2)
+                if (iIndex < iCount)
                 {
                     // The parsed key value is cast to int for the native caller. A key that parses
                     // to 0 cannot be told apart from "not found".
@@ -556,7 +554,7 @@ partial class Module1
     {
         Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTab ctResult = Autodesk.AutoCADM.InteropReverse.Ribbon.ContextualTab.AmDimensionRibbonIpeContextualTab.Instance();
 
-        if ((null != ctResult))
+        if (null != ctResult)
         {
             ctResult.UpdateUI();
         }
