@@ -7,11 +7,11 @@ namespace Autodesk.AutoCADM.InteropReverse
     internal static class ParameterUtility
     {
         /// <summary>
-        /// Returns the native string's null-terminated UTF-16 characters.
+        /// Returns the native string's null-terminated UTF-16 characters, as Module1 reads them.
         /// </summary>
         public static unsafe char* AnsiToString(CStringT* str)
         {
-            return str->m_pszData;
+            return Module1.ammgdGetPCWSTR(str);
         }
     }
 }
